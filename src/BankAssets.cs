@@ -1,0 +1,4 @@
+public class BankAssets
+{
+	public static string suffix = string.Empty;
+}
